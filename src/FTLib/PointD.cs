@@ -1,0 +1,8 @@
+namespace FTLib
+{
+    public struct PointD
+    {
+        public double X;
+        public double Y;
+    }
+}
