@@ -84,8 +84,11 @@ namespace FTLib
                 List<string> ids = new List<string>();
                 foreach (Match part in Regex.Matches(format, DsgnCtrl.FormatDesignationUserControl.match_str))
                 {
-                    pattern += "(?:" + Regex.Escape(part.Groups["pre"].Value) + "(?<p" + ids.Count + ">.+?)"
-                        + Regex.Escape(part.Groups["post"].Value) + ")?";
+                    // A part with no pre or post text to find it by is tried last, so that text
+                    // without separators goes to the parts after it, such as the component.
+                    string pre = part.Groups["pre"].Value, post = part.Groups["post"].Value;
+                    pattern += "(?:" + Regex.Escape(pre) + "(?<p" + ids.Count + ">.+?)"
+                        + Regex.Escape(post) + (pre + post == "" ? ")??" : ")?");
                     ids.Add(part.Groups["id"].Value);
                 }
                 Match m = Regex.Match(text, "^" + pattern + "$");

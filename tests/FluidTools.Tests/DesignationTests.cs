@@ -157,6 +157,7 @@ namespace FluidTools.Tests
 		[InlineData(Sys.Electric, "=5+2-K3", "5|2|K3")]
 		[InlineData(Sys.Electric, "-K3", "1||K3")]
 		[InlineData(Sys.Electric, "K3", null)]
+		[InlineData(Sys._e1a9_, "K35", "1||K35")]
 		[InlineData(Sys.None, "=5+2-K3", null)]
 		[InlineData(Sys.UserDefined, "=5+2", "5|2|T")]
 		public void ParsesTextByFormatInForce(Sys system, string text, string expected)
