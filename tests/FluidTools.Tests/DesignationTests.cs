@@ -62,6 +62,42 @@ namespace FluidTools.Tests
 		}
 
 		[Fact]
+		public void HostWinsOverParentAndFixedTextLocksInheritance()
+		{
+			FTProject prj = new FTProject { installation = "P", location = "Q" };
+			FTCircuit circ = NewCircuit(prj);
+			circ._f2d34_ = true;
+			FTComponent parent = NewComponent(circ, Sys.Electric, true, "A1");
+			parent._f344d_._f3936_ = false;
+			parent._f344d_._f126f_ = "9";
+			FTCircuit other = new FTCircuit { installation = "7", location = "8", name = "C2" };
+			prj.circuits.Add(other);
+			FTComponent host = NewComponent(other, Sys.None, false, "H1");
+			FTComponent comp = NewComponent(circ, Sys.Electric, true, "K3");
+			TextBox fullId = new TextBox(), text = new TextBox();
+			DetailedDesignationControl ctl = new DetailedDesignationControl();
+			ctl.Setup(comp._f344d_, "K3", comp.ID, circ, prj, null, fullId, text, null, null, null, false);
+			Assert.Equal("=P+Q-K3", fullId.Text);
+			ctl.ParentComponentId = parent.ID;
+			Assert.Equal("=9+Q-K3", fullId.Text);
+			ctl.HostComponentId = host.ID;
+			Assert.Equal("=7+8-K3", fullId.Text);
+			Assert.Equal("C2", ctl.textBoxCircuit.Text);
+
+			ctl.FixedInheritanceText = "Fixed";
+			Assert.Equal("Fixed", ctl.checkBoxInheritCircuit.Text);
+			Assert.False(ctl.checkBoxInheritLocation.Enabled);
+			Assert.False(Find<ComboBox>(ctl, "comboBoxConvention").Enabled);
+			ctl.FixedInheritanceText = null;
+			Assert.Equal("Inherit from project", ctl.checkBoxInheritInstallation.Text);
+			Assert.True(ctl.checkBoxInheritInstallation.Enabled);
+
+			ctl.Indeterminate = true;
+			Assert.True(ctl.Indeterminate);
+			Assert.Equal(Sys.None, ctl.DesignatingSystem);
+		}
+
+		[Fact]
 		public void SwitchingFromFreeParsesTextAndBackKeepsFullIdentifier()
 		{
 			FTProject prj = new FTProject();
