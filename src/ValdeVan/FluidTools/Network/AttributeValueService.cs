@@ -13,10 +13,10 @@ namespace ValdeVan.FluidTools.Network
 		private const string CLIENT_NAME = "AttributeValueService";
 
 		/// <summary>
-		/// The service's address; the value's name is appended as the last path segment.
+		/// The service's address, set by the host program; the value's name is appended as the
+		/// last path segment.
 		/// </summary>
-		public static string Url { get; set; } =
-			"https://www.zallevia.com/attributevalues/";
+		public static string Url { get; set; }
 
 		static AttributeValueService()
 		{
