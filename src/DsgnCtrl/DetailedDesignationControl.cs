@@ -450,7 +450,7 @@ namespace DsgnCtrl
                 designation.designating_system = FTLib.FTComponent.DesignatingSystem.None;
                 // Going back to Free puts the last computed full identifier into the designation
                 // text box, so the composed name is kept as free text.
-                DesignationTextBox.Text = FullIdentification;
+                if (DesignationTextBox != null) DesignationTextBox.Text = FullIdentification;
             }
             if (designationSystemChanged != null) designationSystemChanged(designation.designating_system);
             // Only a move from Free, or from no selection yet (-1), to a convention pulls in the
@@ -477,10 +477,10 @@ namespace DsgnCtrl
                 if (checkBoxInheritInstallation.Checked) textBoxInstallation.Text = designation._f126f_ = installation;
                 if (checkBoxInheritCircuit.Checked) textBoxCircuit.Text = designation._f1271_ = location;
                 if (checkBoxInheritLocation.Checked) textBoxLocation.Text = designation._f1270_ = circuitName;
-                if (line == null)
+                if (line == null && DesignationTextBox != null)
                 {
-                    // Parsing is skipped when a line was passed to Setup. A null result leaves
-                    // designation and the boxes as set above.
+                    // Parsing is skipped when a line or no designation text box was passed to
+                    // Setup. A null result leaves designation and the boxes as set above.
                     FTLib.FTComponent.DetailedDesignation dsgn = FTLib.FTComponent.DetailedDesignation._f3946_(DesignationTextBox.Text, prj, circ, designation, false);
                     if (dsgn != null)
                     {

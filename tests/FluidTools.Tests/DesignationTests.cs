@@ -124,6 +124,13 @@ namespace FluidTools.Tests
 			ctl.DesignatingSystem = Sys.None;
 			Assert.Equal(Sys.None, reported);
 			Assert.Equal("=5+2-K4", text.Text);
+
+			DetailedDesignationControl noText = new DetailedDesignationControl();
+			noText.Setup(comp._f344d_, "K3", comp.ID, circ, prj, null, fullId, null, null, null, s => reported = s, false);
+			ComboBox convention = Find<ComboBox>(noText, "comboBoxConvention");
+			convention.SelectedIndex = 2;
+			convention.SelectedIndex = 0;
+			Assert.Equal(Sys.None, reported);
 		}
 
 		[Fact]

@@ -114,6 +114,7 @@ namespace ValdeVan.FluidTools.Network
 		private HttpMessageHandler _messagingPipeline;
 		private INetworkCredentialManager _proxyCredentialsManager;
 		private TimeSpan _timeout = TimeSpan.Zero;
+		private readonly object _buildLock = new object();
 
 		internal HttpMessageHandlerBuilder()
 		{
@@ -191,11 +192,14 @@ namespace ValdeVan.FluidTools.Network
 		{
 			try
 			{
-				if (_messagingPipeline == null)
+				lock (_buildLock)
 				{
-					_messagingPipeline = CreateHandlerPipeline();
+					if (_messagingPipeline == null)
+					{
+						_messagingPipeline = CreateHandlerPipeline();
+					}
+					return _messagingPipeline;
 				}
-				return _messagingPipeline;
 			}
 			catch (Exception)
 			{

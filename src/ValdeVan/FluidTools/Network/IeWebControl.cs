@@ -62,9 +62,9 @@ namespace ValdeVan.FluidTools.Network
 		/// </summary>
 		public void Navigate(string url, byte[] postData, string contentType)
 		{
-			// Stored before navigating so the Navigating handler can recognise this URL as the
-			// permitted one.
-			explicitUrl = url;
+			// Stored before navigating, in the same normalized form as e.Url.AbsoluteUri, so the
+			// Navigating handler can recognise this URL as the permitted one.
+			explicitUrl = Uri.TryCreate(url, UriKind.Absolute, out Uri uri) ? uri.AbsoluteUri : url;
 			if (postData == null)
 			{
 				webBrowser.Navigate(url);
