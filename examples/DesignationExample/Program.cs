@@ -14,9 +14,9 @@ namespace DesignationExample
         static FTComponent AddComponent(FTCircuit circuit, string text, params string[] attributes)
         {
             FTComponent component = new FTComponent(FTObject.ObjectType.Component);
-            component._f344d_._f3939_ = true;
-            component._f344d_.designating_system = FTComponent.DesignatingSystem.Electric;
-            component._f344d_._f3934_ = text;
+            component.detailed_designation.in_use = true;
+            component.detailed_designation.designating_system = FTComponent.DesignatingSystem.Electric;
+            component.detailed_designation.designation_text = text;
             foreach (string name in attributes)
                 component.attributes.Add(new FTComponent.ComponentAttribute { name = name });
             circuit.Components.Add(component);
@@ -30,10 +30,10 @@ namespace DesignationExample
             FTCircuit circuit = new FTCircuit { installation = "A1", location = "H2", name = "S1", designation_format = new DesignationFormat() };
             project.circuits.Add(circuit);
             FTComponent parent = AddComponent(circuit, "Q1", "Hersteller", "Druck");
-            parent._f344d_._f3937_ = false;
-            parent._f344d_._f1270_ = "H7";
+            parent.detailed_designation.inherit_location = false;
+            parent.detailed_designation.location = "H7";
             FTComponent child = AddComponent(circuit, "K3", "Druck", "Nennweite");
-            child._f344d_._f14b7_ = parent.ID;
+            child.detailed_designation.parent_id = parent.ID;
 
             Form form = new Form { Text = "Designation example", ClientSize = new Size(1260, 560) };
             TextBox designation = new TextBox { Location = new Point(130, 10), Width = 150 };
@@ -45,12 +45,12 @@ namespace DesignationExample
 
             DetailedDesignationControl detailed = new DetailedDesignationControl { Location = new Point(10, 45) };
             form.Controls.Add(detailed);
-            detailed.Setup(child._f344d_, child._f344d_._f3934_, child.ID, circuit, project,
+            detailed.Setup(child.detailed_designation, child.detailed_designation.designation_text, child.ID, circuit, project,
                 id => preview.Text = "Preview: " + id, fullId, designation, new FTDomainTools._c312_(),
                 null, null, false);
 
             FormatDesignationUserControl format = new FormatDesignationUserControl { Location = new Point(10, 270) };
-            format.SetDesignationFormat(circuit._f2e7c_(project), false);
+            format.SetDesignationFormat(circuit.GetDesignationFormat(project), false);
             form.Controls.Add(format);
 
             form.Controls.Add(new UserControlNomenklatur(project) { Location = new Point(680, 45) });

@@ -71,7 +71,7 @@ namespace DsgnCtrl
             set
             {
                 // With null, circ is read below, so Setup must have run first. The label wording
-                // then depends on circ._f2d34_.
+                // then depends on circ.inherit_from_project.
                 fixedInheritanceText = value;
                 // A fixed text forces all three names to be inherited and locks the inherit boxes
                 // and the convention list.
@@ -88,7 +88,7 @@ namespace DsgnCtrl
                     checkBoxInheritInstallation.Checked = true;
                     comboBoxConvention.Enabled = false;
                 }
-                else if (circ._f2d34_)
+                else if (circ.inherit_from_project)
                 {
                     checkBoxInheritCircuit.Text = FTLib.SharedResources.TransProg("~OptionInheritFromProject");
                     checkBoxInheritLocation.Text = FTLib.SharedResources.TransProg("~OptionInheritFromProject");
@@ -116,7 +116,7 @@ namespace DsgnCtrl
             {
                 // Values set before Setup are ignored, since designation is still null.
                 if (designation == null) return;
-                designation._f14b7_ = value;
+                designation.parent_id = value;
                 UpdateControls();
                 UpdateIdentificationPreview();
             }
@@ -144,15 +144,15 @@ namespace DsgnCtrl
                 try
                 {
                     // The index mapping depends on the list built in Setup. Normally it is Free,
-                    // _e1a9_, Electric, UserDefined; with commonConventionOnly it is Free,
+                    // Fluidics, Electric, UserDefined; with commonConventionOnly it is Free,
                     // UserDefined.
-                    if (!commonConventionOnly && comboBoxConvention.SelectedIndex == 1) return FTLib.FTComponent.DesignatingSystem._e1a9_;
+                    if (!commonConventionOnly && comboBoxConvention.SelectedIndex == 1) return FTLib.FTComponent.DesignatingSystem.Fluidics;
                     else if (!commonConventionOnly && comboBoxConvention.SelectedIndex == 2) return FTLib.FTComponent.DesignatingSystem.Electric;
                     else if (!commonConventionOnly && comboBoxConvention.SelectedIndex == 3) return FTLib.FTComponent.DesignatingSystem.UserDefined;
                     else if (commonConventionOnly && comboBoxConvention.SelectedIndex == 1)
                     {
                         // With the reduced list, index 1 reports the system loaded by Setup or the
-                        // setter, such as Electric or _e1a9_ that the list no longer shows. Once
+                        // setter, such as Electric or Fluidics that the list no longer shows. Once
                         // the user touches the combo it reports UserDefined.
                         if (designatingSystemChosen) return FTLib.FTComponent.DesignatingSystem.UserDefined;
                         return initialDesignatingSystem;
@@ -171,7 +171,7 @@ namespace DsgnCtrl
                         // A changed SelectedIndex raises comboBoxConvention_SelectedIndexChanged.
                         // That handler marks the system as chosen and rewrites
                         // designation.designating_system.
-                        if (!commonConventionOnly && value == FTLib.FTComponent.DesignatingSystem._e1a9_) comboBoxConvention.SelectedIndex = 1;
+                        if (!commonConventionOnly && value == FTLib.FTComponent.DesignatingSystem.Fluidics) comboBoxConvention.SelectedIndex = 1;
                         else if (!commonConventionOnly && value == FTLib.FTComponent.DesignatingSystem.Electric) comboBoxConvention.SelectedIndex = 2;
                         else if (!commonConventionOnly && value == FTLib.FTComponent.DesignatingSystem.UserDefined) comboBoxConvention.SelectedIndex = 3;
                         else if (commonConventionOnly && value != FTLib.FTComponent.DesignatingSystem.None) comboBoxConvention.SelectedIndex = 1;
@@ -215,9 +215,9 @@ namespace DsgnCtrl
             // Resetting this makes the first switch from Free to a convention inherit names and
             // parse the designation text.
             previousSelectedIndex = -1;
-            // The list is reduced only when the caller asks for it and the circuit reports _f3441_
-            // for this project.
-            commonConventionOnly = hide_fluidics_and_electrics_if_common && circ._f2e7c_(prj)._f3441_;
+            // The list is reduced only when the caller asks for it and the circuit reports
+            // common_format for this project.
+            commonConventionOnly = hide_fluidics_and_electrics_if_common && circ.GetDesignationFormat(prj).common_format;
             // All edits go to this copy; the panel never changes c_dsg itself.
             designation = c_dsg.Clone();
             initialDesignatingSystem = designation.designating_system;
@@ -229,18 +229,18 @@ namespace DsgnCtrl
                 comboBoxConvention.Items.Add(FTLib.SharedResources.TransProg("~OptionElectric"));
             }
             comboBoxConvention.Items.Add(FTLib.SharedResources.TransProg("~OptionUserDefined"));
-            if (designation._f3939_)
+            if (designation.in_use)
             {
-                if (!commonConventionOnly && designation.designating_system == FTLib.FTComponent.DesignatingSystem._e1a9_) comboBoxConvention.SelectedIndex = 1;
+                if (!commonConventionOnly && designation.designating_system == FTLib.FTComponent.DesignatingSystem.Fluidics) comboBoxConvention.SelectedIndex = 1;
                 else if (!commonConventionOnly && designation.designating_system == FTLib.FTComponent.DesignatingSystem.Electric) comboBoxConvention.SelectedIndex = 2;
                 else if (!commonConventionOnly && designation.designating_system == FTLib.FTComponent.DesignatingSystem.UserDefined) comboBoxConvention.SelectedIndex = 3;
                 else if (commonConventionOnly && designation.designating_system != FTLib.FTComponent.DesignatingSystem.None) comboBoxConvention.SelectedIndex = 1;
                 else comboBoxConvention.SelectedIndex = 0;
                 // The box is checked only when both prefix and postfix carry the "\0" marker. A
                 // field with any other value is copied into its text box.
-                checkBoxInheritPrefixPostfix.Checked = designation._f3933_ == "\0" && designation._f3935_ == "\0";
-                if (designation._f3933_ != "\0") textBoxPrefix.Text = designation._f3933_;
-                if (designation._f3935_ != "\0") textBoxPostfix.Text = designation._f3935_;
+                checkBoxInheritPrefixPostfix.Checked = designation.prefix == "\0" && designation.postfix == "\0";
+                if (designation.prefix != "\0") textBoxPrefix.Text = designation.prefix;
+                if (designation.postfix != "\0") textBoxPostfix.Text = designation.postfix;
             }
             else
             {
@@ -248,20 +248,20 @@ namespace DsgnCtrl
                 checkBoxInheritPrefixPostfix.Checked = true;
             }
 
-            textBoxInstallation.Text = designation._f126f_;
-            textBoxCircuit.Text = designation._f1271_;
+            textBoxInstallation.Text = designation.installation;
+            textBoxCircuit.Text = designation.circuit;
             if (this.DesignationTextBox != null)
             {
-                // With _f3939_ set, the designation's own text is shown; otherwise the plain
+                // With in_use set, the designation's own text is shown; otherwise the plain
                 // c_designation string is used.
-                if (designation._f3939_) this.DesignationTextBox.Text = designation._f3934_;
+                if (designation.in_use) this.DesignationTextBox.Text = designation.designation_text;
                 else this.DesignationTextBox.Text = c_designation;
             }
-            if (textBoxLocation != null) textBoxLocation.Text = designation._f1270_;
-            checkBoxInheritInstallation.Checked = designation._f3936_;
-            checkBoxInheritCircuit.Checked = designation._f3938_;
-            checkBoxInheritLocation.Checked = designation._f3937_;
-            checkBoxSuppressInherited.Checked = designation._f31da_;
+            if (textBoxLocation != null) textBoxLocation.Text = designation.location;
+            checkBoxInheritInstallation.Checked = designation.inherit_installation;
+            checkBoxInheritCircuit.Checked = designation.inherit_circuit;
+            checkBoxInheritLocation.Checked = designation.inherit_location;
+            checkBoxSuppressInherited.Checked = designation.suppress_inherited;
             if (openDesignationOptions == null) buttonDesignationOptions.Visible = false;
             isSettingUp = false;
             UpdateControls();
@@ -293,22 +293,22 @@ namespace DsgnCtrl
             }
             if (enabled)
             {
-                string installation = circ._f2e83_(prj);
-                string location = circ._f2e84_(prj);
-                string circuitName = circ._f2e85_(prj);
+                string installation = circ.GetInstallation(prj);
+                string location = circ.GetCircuitName(prj);
+                string circuitName = circ.GetLocation(prj);
                 // The circuit is searched first, then the whole project, which also reports the
                 // owning circuit used for the name lookups. With no project, only the circuit is
                 // searched.
-                if (designation._f14b7_ > 0)
+                if (designation.parent_id > 0)
                 {
                     FTLib.FTCircuit owner = circ;
-                    FTLib.FTComponent component = circ.FindComponent(designation._f14b7_);
-                    if (prj != null) if (component == null) component = prj.FindComponent(designation._f14b7_, out owner);
+                    FTLib.FTComponent component = circ.FindComponent(designation.parent_id);
+                    if (prj != null) if (component == null) component = prj.FindComponent(designation.parent_id, out owner);
                     if (component != null)
                     {
-                        installation = component._f3458_(owner, prj);
-                        location = component._f3459_(owner, prj);
-                        circuitName = component._f345a_(owner, prj);
+                        installation = component.GetInstallation(owner, prj);
+                        location = component.GetCircuitName(owner, prj);
+                        circuitName = component.GetLocation(owner, prj);
                     }
                 }
                 // This runs after the parent lookup, so when both ids resolve, the host
@@ -320,18 +320,18 @@ namespace DsgnCtrl
                     if (prj != null) if (component == null) component = prj.FindComponent(hostComponentId, out owner);
                     if (component != null)
                     {
-                        installation = component._f3458_(owner, prj);
-                        location = component._f3459_(owner, prj);
-                        circuitName = component._f345a_(owner, prj);
+                        installation = component.GetInstallation(owner, prj);
+                        location = component.GetCircuitName(owner, prj);
+                        circuitName = component.GetLocation(owner, prj);
                     }
                 }
-                // The text writes are bracketed by _f2ec8_(false) and, only when that returned
-                // false, _f2eca_(). Keep any new writes to these boxes inside the bracket.
-                bool wasLocked = circ._f2ec8_(false);
+                // The text writes are bracketed by LockUpdate(false) and, only when that returned
+                // false, UnlockUpdate(). Keep any new writes to these boxes inside the bracket.
+                bool wasLocked = circ.LockUpdate(false);
                 if (checkBoxInheritInstallation.Checked) textBoxInstallation.Text = installation;
                 if (checkBoxInheritCircuit.Checked) textBoxCircuit.Text = location;
                 if (checkBoxInheritLocation.Checked) textBoxLocation.Text = circuitName;
-                if (!wasLocked) circ._f2eca_();
+                if (!wasLocked) circ.UnlockUpdate();
                 textBoxInstallation.Enabled = !checkBoxInheritInstallation.Checked;
                 textBoxCircuit.Enabled = !checkBoxInheritCircuit.Checked;
                 textBoxLocation.Enabled = !checkBoxInheritLocation.Checked;
@@ -366,45 +366,45 @@ namespace DsgnCtrl
                     if (checkBoxInheritPrefixPostfix.Checked) prefix = postfix = "\0";
                     // The preview is computed on a throwaway component built from the current
                     // panel state, so the edited designation and the circuit's own components are
-                    // not touched. _f2dad_ runs over a one-item collection holding it before the
-                    // identifier is read.
+                    // not touched. ResolveInheritedNames runs over a one-item collection holding it
+                    // before the identifier is read.
                     FTLib.FTComponent c_dsg = new FTLib.FTComponent(FTLib.FTObject.ObjectType.Component);
-                    c_dsg._f344d_._f3939_ = true;
-                    c_dsg._f344d_.designating_system = designation.designating_system;
-                    c_dsg._f344d_._f3934_ = designationText;
-                    c_dsg._f344d_._f3933_ = prefix;
-                    c_dsg._f344d_._f3935_ = postfix;
-                    c_dsg._f9c8_ = hostComponentId;
-                    c_dsg._f344d_._f14b7_ = designation._f14b7_;
-                    c_dsg._f344d_._f126f_ = textBoxInstallation.Text;
-                    c_dsg._f344d_._f1271_ = textBoxCircuit.Text;
-                    c_dsg._f344d_._f1270_ = textBoxLocation.Text;
-                    c_dsg._f344d_._f3936_ = checkBoxInheritInstallation.Checked;
-                    c_dsg._f344d_._f3938_ = checkBoxInheritCircuit.Checked;
-                    c_dsg._f344d_._f3937_ = checkBoxInheritLocation.Checked;
-                    c_dsg._f344d_._f31da_ = checkBoxSuppressInherited.Checked;
+                    c_dsg.detailed_designation.in_use = true;
+                    c_dsg.detailed_designation.designating_system = designation.designating_system;
+                    c_dsg.detailed_designation.designation_text = designationText;
+                    c_dsg.detailed_designation.prefix = prefix;
+                    c_dsg.detailed_designation.postfix = postfix;
+                    c_dsg.host_component_id = hostComponentId;
+                    c_dsg.detailed_designation.parent_id = designation.parent_id;
+                    c_dsg.detailed_designation.installation = textBoxInstallation.Text;
+                    c_dsg.detailed_designation.circuit = textBoxCircuit.Text;
+                    c_dsg.detailed_designation.location = textBoxLocation.Text;
+                    c_dsg.detailed_designation.inherit_installation = checkBoxInheritInstallation.Checked;
+                    c_dsg.detailed_designation.inherit_circuit = checkBoxInheritCircuit.Checked;
+                    c_dsg.detailed_designation.inherit_location = checkBoxInheritLocation.Checked;
+                    c_dsg.detailed_designation.suppress_inherited = checkBoxSuppressInherited.Checked;
                     bool nc = false;
-                    FTLib.FTCircuit._f2dad_(new FTLib.FTCircuit._c15e_<FTLib.FTComponent>(new FTLib.FTComponent[] { c_dsg }), circ, prj, out nc);
+                    FTLib.FTCircuit.ResolveInheritedNames(new FTLib.FTCircuit.ComponentList<FTLib.FTComponent>(new FTLib.FTComponent[] { c_dsg }), circ, prj, out nc);
                     bool change_detected = false;
                     // FullIdentification is always built with the suppress flag off. Only the
                     // displayed text honours checkBoxSuppressInherited.
-                    FullIdentification = c_dsg._f345b_(false, circ, circ, prj, out change_detected);
-                    this.textBoxFullId.Text = this.textBoxDisplayedIdentification.Text = c_dsg._f345b_(c_dsg._f344d_._f31da_, circ, circ, prj, out change_detected);
+                    FullIdentification = c_dsg.BuildIdentification(false, circ, circ, prj, out change_detected);
+                    this.textBoxFullId.Text = this.textBoxDisplayedIdentification.Text = c_dsg.BuildIdentification(c_dsg.detailed_designation.suppress_inherited, circ, circ, prj, out change_detected);
                 }
                 else if (line != null && PreviewLineDesignation)
                 {
                     // The line is fetched again by ID from circ. Its designation is snapshotted,
                     // altered for the computation and put back at the end, so the restore must
-                    // stay after _f345e_ has been read.
-                    line = circ._ff3b_(line.ID);
-                    FTLib.FTComponent.DetailedDesignation dsg = line._f344d_.Clone();
-                    line._f344d_._f3939_ = true;
-                    line._f344d_.designating_system = designation.designating_system;
-                    line._f344d_._f31da_ = checkBoxSuppressInherited.Checked;
+                    // stay after GetIdentification has been read.
+                    line = circ.FindLine(line.ID);
+                    FTLib.FTComponent.DetailedDesignation dsg = line.detailed_designation.Clone();
+                    line.detailed_designation.in_use = true;
+                    line.detailed_designation.designating_system = designation.designating_system;
+                    line.detailed_designation.suppress_inherited = checkBoxSuppressInherited.Checked;
                     bool change_detected1 = false;
-                    FTLib.FTCircuit._f318c_(circ.Components, circ, prj, ref change_detected1);
-                    this.textBoxFullId.Text = textBoxDisplayedIdentification.Text = line._f345e_();
-                    line._f344d_ = dsg;
+                    FTLib.FTCircuit.UpdateIdentifications(circ.Components, circ, prj, ref change_detected1);
+                    this.textBoxFullId.Text = textBoxDisplayedIdentification.Text = line.GetIdentification();
+                    line.detailed_designation = dsg;
                 }
                 else if (this.textBoxFullId != null && this.textBoxDisplayedIdentification != null && this.DesignationTextBox != null)
                     FullIdentification = this.textBoxFullId.Text = this.textBoxDisplayedIdentification.Text = this.DesignationTextBox.Text;
@@ -431,9 +431,9 @@ namespace DsgnCtrl
             // Unchecking an inherit box restores the value stored in designation, with null shown
             // as empty, instead of keeping the inherited text. The suppress box shares this
             // handler and only triggers the refresh.
-            if (sender == checkBoxInheritInstallation && !checkBoxInheritInstallation.Checked) textBoxInstallation.Text = designation._f126f_ == null ? "" : designation._f126f_;
-            if (sender == checkBoxInheritCircuit && !checkBoxInheritCircuit.Checked) textBoxCircuit.Text = designation._f1271_ == null ? "" : designation._f1271_;
-            if (sender == checkBoxInheritLocation && !checkBoxInheritLocation.Checked) textBoxLocation.Text = designation._f1270_ == null ? "" : designation._f1270_;
+            if (sender == checkBoxInheritInstallation && !checkBoxInheritInstallation.Checked) textBoxInstallation.Text = designation.installation == null ? "" : designation.installation;
+            if (sender == checkBoxInheritCircuit && !checkBoxInheritCircuit.Checked) textBoxCircuit.Text = designation.circuit == null ? "" : designation.circuit;
+            if (sender == checkBoxInheritLocation && !checkBoxInheritLocation.Checked) textBoxLocation.Text = designation.location == null ? "" : designation.location;
             UpdateControls();
             UpdateIdentificationPreview();
         }
@@ -441,7 +441,7 @@ namespace DsgnCtrl
         {
             if (isSettingUp) return;
             designatingSystemChosen = true;
-            if (!commonConventionOnly && comboBoxConvention.SelectedIndex == 1) designation.designating_system = FTLib.FTComponent.DesignatingSystem._e1a9_;
+            if (!commonConventionOnly && comboBoxConvention.SelectedIndex == 1) designation.designating_system = FTLib.FTComponent.DesignatingSystem.Fluidics;
             else if (!commonConventionOnly && comboBoxConvention.SelectedIndex == 2) designation.designating_system = FTLib.FTComponent.DesignatingSystem.Electric;
             else if (!commonConventionOnly && comboBoxConvention.SelectedIndex == 3) designation.designating_system = FTLib.FTComponent.DesignatingSystem.UserDefined;
             else if (commonConventionOnly && comboBoxConvention.SelectedIndex == 1) designation.designating_system = FTLib.FTComponent.DesignatingSystem.UserDefined;
@@ -459,29 +459,29 @@ namespace DsgnCtrl
             // to another.
             if (previousSelectedIndex < 1 && comboBoxConvention.SelectedIndex > 0)
             {
-                string installation = circ._f2e83_(prj);
-                string location = circ._f2e84_(prj);
-                string circuitName = circ._f2e85_(prj);
-                if (designation._f14b7_ > 0)
+                string installation = circ.GetInstallation(prj);
+                string location = circ.GetCircuitName(prj);
+                string circuitName = circ.GetLocation(prj);
+                if (designation.parent_id > 0)
                 {
                     FTLib.FTCircuit owner = circ;
-                    FTLib.FTComponent component = circ.FindComponent(designation._f14b7_);
-                    if (prj != null) if (component == null) component = prj.FindComponent(designation._f14b7_, out owner);
+                    FTLib.FTComponent component = circ.FindComponent(designation.parent_id);
+                    if (prj != null) if (component == null) component = prj.FindComponent(designation.parent_id, out owner);
                     if (component != null)
                     {
-                        installation = component._f3458_(owner, prj);
-                        location = component._f3459_(owner, prj);
-                        circuitName = component._f345a_(owner, prj);
+                        installation = component.GetInstallation(owner, prj);
+                        location = component.GetCircuitName(owner, prj);
+                        circuitName = component.GetLocation(owner, prj);
                     }
                 }
-                if (checkBoxInheritInstallation.Checked) textBoxInstallation.Text = designation._f126f_ = installation;
-                if (checkBoxInheritCircuit.Checked) textBoxCircuit.Text = designation._f1271_ = location;
-                if (checkBoxInheritLocation.Checked) textBoxLocation.Text = designation._f1270_ = circuitName;
+                if (checkBoxInheritInstallation.Checked) textBoxInstallation.Text = designation.installation = installation;
+                if (checkBoxInheritCircuit.Checked) textBoxCircuit.Text = designation.circuit = location;
+                if (checkBoxInheritLocation.Checked) textBoxLocation.Text = designation.location = circuitName;
                 if (line == null && DesignationTextBox != null)
                 {
                     // Parsing is skipped when a line or no designation text box was passed to
                     // Setup. A null result leaves designation and the boxes as set above.
-                    FTLib.FTComponent.DetailedDesignation dsgn = FTLib.FTComponent.DetailedDesignation._f3946_(DesignationTextBox.Text, prj, circ, designation, false);
+                    FTLib.FTComponent.DetailedDesignation dsgn = FTLib.FTComponent.DetailedDesignation.Parse(DesignationTextBox.Text, prj, circ, designation, false);
                     if (dsgn != null)
                     {
                         designation = dsgn;
@@ -490,19 +490,19 @@ namespace DsgnCtrl
                         // parsed value. A box is cleared only if it was checked and the parsed
                         // value differs from the inherited one; in every other case it ends up
                         // checked.
-                        if (textBoxInstallation.Text != dsgn._f126f_ && checkBoxInheritInstallation.Checked)
+                        if (textBoxInstallation.Text != dsgn.installation && checkBoxInheritInstallation.Checked)
                         {
                             checkBoxInheritInstallation.Checked = false;
                         }
                         else
                             checkBoxInheritInstallation.Checked = true;
-                        if (textBoxCircuit.Text != dsgn._f1271_ && checkBoxInheritCircuit.Checked)
+                        if (textBoxCircuit.Text != dsgn.circuit && checkBoxInheritCircuit.Checked)
                         {
                             checkBoxInheritCircuit.Checked = false;
                         }
                         else
                             checkBoxInheritCircuit.Checked = true;
-                        if (textBoxLocation.Text != dsgn._f1270_ && checkBoxInheritLocation.Checked)
+                        if (textBoxLocation.Text != dsgn.location && checkBoxInheritLocation.Checked)
                         {
                             checkBoxInheritLocation.Checked = false;
                         }
@@ -510,11 +510,11 @@ namespace DsgnCtrl
                             checkBoxInheritLocation.Checked = true;
                         // These writes run after the checkbox changes, so the parsed values are
                         // what remain shown whichever way the boxes went.
-                        textBoxInstallation.Text = dsgn._f126f_;
-                        textBoxCircuit.Text = dsgn._f1271_;
+                        textBoxInstallation.Text = dsgn.installation;
+                        textBoxCircuit.Text = dsgn.circuit;
                         if (comboBoxConvention.SelectedIndex > 0)
-                            DesignationTextBox.Text = dsgn._f3934_;
-                        textBoxLocation.Text = dsgn._f1270_;
+                            DesignationTextBox.Text = dsgn.designation_text;
+                        textBoxLocation.Text = dsgn.location;
                     }
                 }
             }

@@ -221,18 +221,18 @@ namespace DsgnCtrl
             {
                 SetFluidicFormat(format.fluidic);
                 SetElectricFormat(format.electric);
-                SetUserDefinedFormat(format._f343e_);
+                SetUserDefinedFormat(format.user_defined);
 
-                checkBoxAutoFluidic.Checked = format._f400_;
-                checkBoxAutoElectric.Checked = format._f401_;
-                checkBoxAutoUserDefined.Checked = format._f1b07_;
-                checkBoxAutoFreeInput.Checked = format._f1b08_;
-                checkBoxNumberBeforeComponent.Checked = format._f2574_;
+                checkBoxAutoFluidic.Checked = format.auto_enumerate_fluidic;
+                checkBoxAutoElectric.Checked = format.auto_enumerate_electric;
+                checkBoxAutoUserDefined.Checked = format.auto_enumerate_user_defined;
+                checkBoxAutoFreeInput.Checked = format.auto_enumerate_free_input;
+                checkBoxNumberBeforeComponent.Checked = format.number_before_component;
             }
 
             // Common mode removes the fluidic and electric tabs, leaving only the user-defined tab
             // for all three formats. Nothing here adds the tabs back.
-            if ( hide_if_common && format != null && format._f3441_ ) 
+            if ( hide_if_common && format != null && format.common_format ) 
             {
                 tabControl.TabPages.Remove( tabPageFluidic );
                 tabControl.TabPages.Remove( tabPageElectric );
@@ -411,7 +411,7 @@ namespace DsgnCtrl
         {
             // Builds the preview from the current sample values. The nulls and "\0" arguments are
             // passed as they stand.
-            str = FTComponent.DetailedDesignation._f393c_(
+            str = FTComponent.DetailedDesignation.FillFormat(
                 str,
                 sampleInstallation, 
                 sampleLocation,
@@ -456,22 +456,22 @@ namespace DsgnCtrl
         {
             if (tabControl.SelectedTab == tabPageFluidic)
             {
-                SetFluidicFormat( FTConst._f3f5d_ );
+                SetFluidicFormat( FTConst.DefaultFluidicFormat );
             }
             else if (tabControl.SelectedTab == tabPageElectric)
             {
-                SetElectricFormat( FTConst._f3f5c_ );
+                SetElectricFormat( FTConst.DefaultElectricFormat );
             }
             else if (tabControl.SelectedTab == tabPageUserDefined)
             {
-                SetUserDefinedFormat( FTConst._f3f5e_ );
+                SetUserDefinedFormat( FTConst.DefaultUserDefinedFormat );
             }
 
             // All auto-enumerate checkboxes are reset whichever tab is selected.
-            checkBoxAutoFluidic.Checked = FTConst._f3f5f_;
-            checkBoxAutoElectric.Checked = FTConst._f3f60_;
-            checkBoxAutoUserDefined.Checked = FTConst._f3f61_;
-            checkBoxAutoFreeInput.Checked = FTConst._f3f62_;
+            checkBoxAutoFluidic.Checked = FTConst.DefaultAutoEnumerateFluidic;
+            checkBoxAutoElectric.Checked = FTConst.DefaultAutoEnumerateElectric;
+            checkBoxAutoUserDefined.Checked = FTConst.DefaultAutoEnumerateUserDefined;
+            checkBoxAutoFreeInput.Checked = FTConst.DefaultAutoEnumerateFreeInput;
             // Default value
             checkBoxNumberBeforeComponent.Checked = false;
         }
@@ -485,11 +485,11 @@ namespace DsgnCtrl
             {
                 // Stops at the first format the library rejects. In common mode all three checks
                 // test the same user-defined string.
-                if (!FTLib.DesignationFormat._f343f_( GetFluidicFormat() ))
+                if (!FTLib.DesignationFormat.IsValidFormat( GetFluidicFormat() ))
                     return false;
-                if (!FTLib.DesignationFormat._f343f_( GetElectricFormat() ))
+                if (!FTLib.DesignationFormat.IsValidFormat( GetElectricFormat() ))
                     return false;
-                if (!FTLib.DesignationFormat._f343f_( GetUserDefinedFormat() ))
+                if (!FTLib.DesignationFormat.IsValidFormat( GetUserDefinedFormat() ))
                     return false;
                 return true;
             }

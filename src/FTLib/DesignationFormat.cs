@@ -9,15 +9,15 @@ namespace FTLib
     /// </summary>
     public class DesignationFormat
     {
-        public string fluidic = FTConst._f3f5d_;
-        public string electric = FTConst._f3f5c_;
-        public string _f343e_ = FTConst._f3f5e_;
-        public bool _f400_ = FTConst._f3f5f_;
-        public bool _f401_ = FTConst._f3f60_;
-        public bool _f1b07_ = FTConst._f3f61_;
-        public bool _f1b08_ = FTConst._f3f62_;
-        public bool _f2574_ = false;
-        public bool _f3441_ = false;
+        public string fluidic = FTConst.DefaultFluidicFormat;
+        public string electric = FTConst.DefaultElectricFormat;
+        public string user_defined = FTConst.DefaultUserDefinedFormat;
+        public bool auto_enumerate_fluidic = FTConst.DefaultAutoEnumerateFluidic;
+        public bool auto_enumerate_electric = FTConst.DefaultAutoEnumerateElectric;
+        public bool auto_enumerate_user_defined = FTConst.DefaultAutoEnumerateUserDefined;
+        public bool auto_enumerate_free_input = FTConst.DefaultAutoEnumerateFreeInput;
+        public bool number_before_component = false;
+        public bool common_format = false;
 
         static readonly string[] identifiers = { "%IN%", "%LC%", "%CM%", "%CT%", "%CN%" };
 
@@ -26,9 +26,9 @@ namespace FTLib
         /// </summary>
         internal string For(FTComponent.DesignatingSystem system)
         {
-            if (system == FTComponent.DesignatingSystem._e1a9_) return fluidic;
+            if (system == FTComponent.DesignatingSystem.Fluidics) return fluidic;
             if (system == FTComponent.DesignatingSystem.Electric) return electric;
-            if (system == FTComponent.DesignatingSystem.UserDefined) return _f343e_;
+            if (system == FTComponent.DesignatingSystem.UserDefined) return user_defined;
             return null;
         }
 
@@ -36,7 +36,7 @@ namespace FTLib
         /// True when the format is a row of parts only, each matching the part pattern with a
         /// known identifier, and no identifier used twice.
         /// </summary>
-        public static bool _f343f_(string format)
+        public static bool IsValidFormat(string format)
         {
             if (format == null) return false;
             MatchCollection parts = Regex.Matches(format, @"\[[^\[\]]*?\]");

@@ -5,7 +5,7 @@ namespace FTLib
 {
     public class FTComponent : FTObject
     {
-        public enum DesignatingSystem { None, _e1a9_, Electric, UserDefined }
+        public enum DesignatingSystem { None, Fluidics, Electric, UserDefined }
 
         public class ComponentAttribute
         {
@@ -25,18 +25,18 @@ namespace FTLib
         public class DetailedDesignation
         {
             public DesignatingSystem designating_system = DesignatingSystem.None;
-            public bool _f3939_ = false;
-            public string _f3933_ = "\0";
-            public string _f3934_;
-            public string _f3935_ = "\0";
-            public string _f126f_;
-            public string _f1270_;
-            public string _f1271_;
-            public bool _f3936_ = true;
-            public bool _f3937_ = true;
-            public bool _f3938_ = true;
-            public bool _f31da_ = false;
-            public long _f14b7_ = 0;
+            public bool in_use = false;
+            public string prefix = "\0";
+            public string designation_text;
+            public string postfix = "\0";
+            public string installation;
+            public string location;
+            public string circuit;
+            public bool inherit_installation = true;
+            public bool inherit_location = true;
+            public bool inherit_circuit = true;
+            public bool suppress_inherited = false;
+            public long parent_id = 0;
 
             public DetailedDesignation Clone()
             {
@@ -47,7 +47,7 @@ namespace FTLib
             /// Fills each [pre%ID%post] part of the format as pre + value + post; a part with no
             /// value is left out. For %CM%, a prefix or postfix other than "\0" replaces pre or post.
             /// </summary>
-            public static string _f393c_(string format, string installation, string location, string a4, string a5,
+            public static string FillFormat(string format, string installation, string location, string a4, string a5,
                 string prefix, string component, string postfix, string circuit, string connector, string number, string extra)
             {
                 return Regex.Replace(format, DsgnCtrl.FormatDesignationUserControl.match_str, part =>
@@ -76,9 +76,9 @@ namespace FTLib
             /// order. Returns a clone of template with the parts found set, or null when the system
             /// is None or the text does not fit.
             /// </summary>
-            public static DetailedDesignation _f3946_(string text, FTProject prj, FTCircuit circ, DetailedDesignation template, bool b)
+            public static DetailedDesignation Parse(string text, FTProject prj, FTCircuit circ, DetailedDesignation template, bool b)
             {
-                string format = circ._f2e7c_(prj).For(template.designating_system);
+                string format = circ.GetDesignationFormat(prj).For(template.designating_system);
                 if (format == null) return null;
                 string pattern = "";
                 List<string> ids = new List<string>();
@@ -98,23 +98,23 @@ namespace FTLib
                 {
                     Group g = m.Groups["p" + i];
                     if (!g.Success) continue;
-                    if (ids[i] == "%IN%") d._f126f_ = g.Value;
-                    else if (ids[i] == "%LC%") d._f1270_ = g.Value;
-                    else if (ids[i] == "%CT%") d._f1271_ = g.Value;
-                    else if (ids[i] == "%CM%") d._f3934_ = g.Value;
+                    if (ids[i] == "%IN%") d.installation = g.Value;
+                    else if (ids[i] == "%LC%") d.location = g.Value;
+                    else if (ids[i] == "%CT%") d.circuit = g.Value;
+                    else if (ids[i] == "%CM%") d.designation_text = g.Value;
                 }
                 return d;
             }
         }
 
         public List<ComponentAttribute> attributes = new List<ComponentAttribute>();
-        public DetailedDesignation _f344d_ = new DetailedDesignation();
+        public DetailedDesignation detailed_designation = new DetailedDesignation();
         /// <summary>
         /// The host component's id; 0 for none.
         /// </summary>
-        public long _f9c8_ = 0;
+        public long host_component_id = 0;
         /// <summary>
-        /// Kept by FTCircuit._f318c_.
+        /// Kept by FTCircuit.UpdateIdentifications.
         /// </summary>
         internal string identification;
 
@@ -125,25 +125,25 @@ namespace FTLib
         /// <summary>
         /// The installation handed on to components inheriting from this one.
         /// </summary>
-        public string _f3458_(FTCircuit owner, FTProject prj)
+        public string GetInstallation(FTCircuit owner, FTProject prj)
         {
-            return _f344d_._f3939_ && !_f344d_._f3936_ ? _f344d_._f126f_ : owner._f2e83_(prj);
+            return detailed_designation.in_use && !detailed_designation.inherit_installation ? detailed_designation.installation : owner.GetInstallation(prj);
         }
 
         /// <summary>
         /// The circuit name handed on to components inheriting from this one.
         /// </summary>
-        public string _f3459_(FTCircuit owner, FTProject prj)
+        public string GetCircuitName(FTCircuit owner, FTProject prj)
         {
-            return _f344d_._f3939_ && !_f344d_._f3938_ ? _f344d_._f1271_ : owner._f2e84_(prj);
+            return detailed_designation.in_use && !detailed_designation.inherit_circuit ? detailed_designation.circuit : owner.GetCircuitName(prj);
         }
 
         /// <summary>
         /// The location handed on to components inheriting from this one.
         /// </summary>
-        public string _f345a_(FTCircuit owner, FTProject prj)
+        public string GetLocation(FTCircuit owner, FTProject prj)
         {
-            return _f344d_._f3939_ && !_f344d_._f3937_ ? _f344d_._f1270_ : owner._f2e85_(prj);
+            return detailed_designation.in_use && !detailed_designation.inherit_location ? detailed_designation.location : owner.GetLocation(prj);
         }
 
         /// <summary>
@@ -151,24 +151,24 @@ namespace FTLib
         /// from the detailed designation. suppress leaves out the inherited parts; changed says
         /// whether it differs from the kept one.
         /// </summary>
-        public string _f345b_(bool suppress, FTCircuit circuit, FTCircuit c2, FTProject prj, out bool changed)
+        public string BuildIdentification(bool suppress, FTCircuit circuit, FTCircuit c2, FTProject prj, out bool changed)
         {
-            DetailedDesignation d = _f344d_;
-            string format = d._f3939_ ? circuit._f2e7c_(prj).For(d.designating_system) : null;
-            string result = format == null ? d._f3934_ : DetailedDesignation._f393c_(format,
-                suppress && d._f3936_ ? null : d._f126f_,
-                suppress && d._f3937_ ? null : d._f1270_,
-                null, null, d._f3933_, d._f3934_, d._f3935_,
-                suppress && d._f3938_ ? null : d._f1271_,
+            DetailedDesignation d = detailed_designation;
+            string format = d.in_use ? circuit.GetDesignationFormat(prj).For(d.designating_system) : null;
+            string result = format == null ? d.designation_text : DetailedDesignation.FillFormat(format,
+                suppress && d.inherit_installation ? null : d.installation,
+                suppress && d.inherit_location ? null : d.location,
+                null, null, d.prefix, d.designation_text, d.postfix,
+                suppress && d.inherit_circuit ? null : d.circuit,
                 null, null, null);
             changed = result != identification;
             return result;
         }
 
         /// <summary>
-        /// The identification kept by the last FTCircuit._f318c_.
+        /// The identification kept by the last FTCircuit.UpdateIdentifications.
         /// </summary>
-        public string _f345e_()
+        public string GetIdentification()
         {
             return identification;
         }

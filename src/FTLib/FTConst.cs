@@ -5,12 +5,12 @@ namespace FTLib
     /// </summary>
     public static class FTConst
     {
-        public const string _f3f5c_ = "[=%IN%][+%LC%][-%CM%]";
-        public const string _f3f5d_ = "[%IN%-][%CT%][%CM%]";
-        public const string _f3f5e_ = "[=%IN%][+%LC%]";
-        public const bool _f3f5f_ = true;
-        public const bool _f3f60_ = true;
-        public const bool _f3f61_ = true;
-        public const bool _f3f62_ = false;
+        public const string DefaultElectricFormat = "[=%IN%][+%LC%][-%CM%]";
+        public const string DefaultFluidicFormat = "[%IN%-][%CT%][%CM%]";
+        public const string DefaultUserDefinedFormat = "[=%IN%][+%LC%]";
+        public const bool DefaultAutoEnumerateFluidic = true;
+        public const bool DefaultAutoEnumerateElectric = true;
+        public const bool DefaultAutoEnumerateUserDefined = true;
+        public const bool DefaultAutoEnumerateFreeInput = false;
     }
 }

@@ -23,9 +23,9 @@ namespace FluidTools.Tests
 		static FTComponent NewComponent(FTCircuit circ, Sys system, bool inUse, string text)
 		{
 			FTComponent c = new FTComponent(FTObject.ObjectType.Component);
-			c._f344d_.designating_system = system;
-			c._f344d_._f3939_ = inUse;
-			c._f344d_._f3934_ = text;
+			c.detailed_designation.designating_system = system;
+			c.detailed_designation.in_use = inUse;
+			c.detailed_designation.designation_text = text;
 			circ.Components.Add(c);
 			return c;
 		}
@@ -36,13 +36,13 @@ namespace FluidTools.Tests
 			FTProject prj = new FTProject();
 			FTCircuit circ = NewCircuit(prj);
 			FTComponent parent = NewComponent(circ, Sys.Electric, true, "A1");
-			parent._f344d_._f3936_ = false;
-			parent._f344d_._f126f_ = "9";
+			parent.detailed_designation.inherit_installation = false;
+			parent.detailed_designation.installation = "9";
 			FTComponent comp = NewComponent(circ, Sys.Electric, true, "K3");
 			string preview = null;
 			TextBox fullId = new TextBox(), text = new TextBox();
 			DetailedDesignationControl ctl = new DetailedDesignationControl();
-			ctl.Setup(comp._f344d_, "K3", comp.ID, circ, prj, s => preview = s, fullId, text,
+			ctl.Setup(comp.detailed_designation, "K3", comp.ID, circ, prj, s => preview = s, fullId, text,
 				new FTDomainTools._c312_(), null, null, false);
 
 			Assert.Equal("Electric", Find<ComboBox>(ctl, "comboBoxConvention").Text);
@@ -58,7 +58,7 @@ namespace FluidTools.Tests
 			ctl.ParentComponentId = parent.ID;
 			Assert.Equal("9", ctl.textBoxInstallation.Text);
 			Assert.Equal("=9+2-K3", preview);
-			Assert.Null(comp._f344d_._f126f_);
+			Assert.Null(comp.detailed_designation.installation);
 		}
 
 		[Fact]
@@ -66,17 +66,17 @@ namespace FluidTools.Tests
 		{
 			FTProject prj = new FTProject { installation = "P", location = "Q" };
 			FTCircuit circ = NewCircuit(prj);
-			circ._f2d34_ = true;
+			circ.inherit_from_project = true;
 			FTComponent parent = NewComponent(circ, Sys.Electric, true, "A1");
-			parent._f344d_._f3936_ = false;
-			parent._f344d_._f126f_ = "9";
+			parent.detailed_designation.inherit_installation = false;
+			parent.detailed_designation.installation = "9";
 			FTCircuit other = new FTCircuit { installation = "7", location = "8", name = "C2" };
 			prj.circuits.Add(other);
 			FTComponent host = NewComponent(other, Sys.None, false, "H1");
 			FTComponent comp = NewComponent(circ, Sys.Electric, true, "K3");
 			TextBox fullId = new TextBox(), text = new TextBox();
 			DetailedDesignationControl ctl = new DetailedDesignationControl();
-			ctl.Setup(comp._f344d_, "K3", comp.ID, circ, prj, null, fullId, text, null, null, null, false);
+			ctl.Setup(comp.detailed_designation, "K3", comp.ID, circ, prj, null, fullId, text, null, null, null, false);
 			Assert.Equal("=P+Q-K3", fullId.Text);
 			ctl.ParentComponentId = parent.ID;
 			Assert.Equal("=9+Q-K3", fullId.Text);
@@ -106,7 +106,7 @@ namespace FluidTools.Tests
 			Sys reported = Sys.None;
 			TextBox fullId = new TextBox(), text = new TextBox();
 			DetailedDesignationControl ctl = new DetailedDesignationControl();
-			ctl.Setup(comp._f344d_, "=5+2-K3", comp.ID, circ, prj, null, fullId, text,
+			ctl.Setup(comp.detailed_designation, "=5+2-K3", comp.ID, circ, prj, null, fullId, text,
 				null, null, s => reported = s, false);
 			Assert.Equal("=5+2-K3", fullId.Text);
 
@@ -126,7 +126,7 @@ namespace FluidTools.Tests
 			Assert.Equal("=5+2-K4", text.Text);
 
 			DetailedDesignationControl noText = new DetailedDesignationControl();
-			noText.Setup(comp._f344d_, "K3", comp.ID, circ, prj, null, fullId, null, null, null, s => reported = s, false);
+			noText.Setup(comp.detailed_designation, "K3", comp.ID, circ, prj, null, fullId, null, null, null, s => reported = s, false);
 			ComboBox convention = Find<ComboBox>(noText, "comboBoxConvention");
 			convention.SelectedIndex = 2;
 			convention.SelectedIndex = 0;
@@ -139,18 +139,18 @@ namespace FluidTools.Tests
 			FTProject prj = new FTProject();
 			FTCircuit circ = NewCircuit(prj);
 			FTLine line = new FTLine();
-			line._f344d_._f3934_ = "L1";
+			line.detailed_designation.designation_text = "L1";
 			circ.Components.Add(line);
-			FTComponent.DetailedDesignation dsg = line._f344d_.Clone();
+			FTComponent.DetailedDesignation dsg = line.detailed_designation.Clone();
 			dsg.designating_system = Sys.Electric;
 			TextBox fullId = new TextBox(), text = new TextBox();
 			DetailedDesignationControl ctl = new DetailedDesignationControl { PreviewLineDesignation = true };
 			ctl.Setup(dsg, "L1", line.ID, circ, prj, null, fullId, text, null, null, null, false, line);
 
 			Assert.Equal("=1+2-L1", fullId.Text);
-			Assert.Equal("=1+2-L1", line._f345e_());
-			Assert.False(line._f344d_._f3939_);
-			Assert.Equal(Sys.None, line._f344d_.designating_system);
+			Assert.Equal("=1+2-L1", line.GetIdentification());
+			Assert.False(line.detailed_designation.in_use);
+			Assert.Equal(Sys.None, line.detailed_designation.designating_system);
 		}
 
 		[Fact]
@@ -165,16 +165,16 @@ namespace FluidTools.Tests
 				Find<TabControl>(f, "tabControl").SelectedIndex = 1;
 				TextBox example = Find<TextBox>(f, "textBoxExample");
 				Assert.Equal("=1+2-K3", example.Text);
-				Assert.Equal(FTConst._f3f5d_, f.GetFluidicFormat());
-				Assert.Equal(FTConst._f3f5c_, f.GetElectricFormat());
-				Assert.Equal(FTConst._f3f5e_, f.GetUserDefinedFormat());
+				Assert.Equal(FTConst.DefaultFluidicFormat, f.GetFluidicFormat());
+				Assert.Equal(FTConst.DefaultElectricFormat, f.GetElectricFormat());
+				Assert.Equal(FTConst.DefaultUserDefinedFormat, f.GetUserDefinedFormat());
 				Assert.True(f.IsValid);
 
 				Find<TextBox>(f, "elecPre1").Text = "=[";
 				Find<TextBox>(f, "fluidPre1").Text = "x";
 				Assert.False(f.IsValid);
 				Find<Button>(f, "buttonReset").PerformClick();
-				Assert.Equal(FTConst._f3f5c_, f.GetElectricFormat());
+				Assert.Equal(FTConst.DefaultElectricFormat, f.GetElectricFormat());
 				Assert.Equal("[x%IN%-][%CT%][%CM%]", f.GetFluidicFormat());
 				Assert.Equal("=1+2-K3", example.Text);
 				Assert.True(f.IsValid);
@@ -192,7 +192,7 @@ namespace FluidTools.Tests
 		[InlineData("\0", "\0", null, "=1-K3")]
 		public void FillsFormatParts(string prefix, string postfix, string location, string expected)
 		{
-			Assert.Equal(expected, FTComponent.DetailedDesignation._f393c_(FTConst._f3f5c_ + "[/%XX%]",
+			Assert.Equal(expected, FTComponent.DetailedDesignation.FillFormat(FTConst.DefaultElectricFormat + "[/%XX%]",
 				"1", location, null, null, prefix, "K3", postfix, "3", null, "6", "7"));
 		}
 
@@ -200,7 +200,7 @@ namespace FluidTools.Tests
 		[InlineData(Sys.Electric, "=5+2-K3", "5|2|K3")]
 		[InlineData(Sys.Electric, "-K3", "1||K3")]
 		[InlineData(Sys.Electric, "K3", null)]
-		[InlineData(Sys._e1a9_, "K35", "1||K35")]
+		[InlineData(Sys.Fluidics, "K35", "1||K35")]
 		[InlineData(Sys.None, "=5+2-K3", null)]
 		[InlineData(Sys.UserDefined, "=5+2", "5|2|T")]
 		public void ParsesTextByFormatInForce(Sys system, string text, string expected)
@@ -209,11 +209,11 @@ namespace FluidTools.Tests
 			FTCircuit circ = NewCircuit(prj);
 			FTComponent.DetailedDesignation template = new FTComponent.DetailedDesignation
 			{
-				designating_system = system, _f126f_ = "1", _f3934_ = "T"
+				designating_system = system, installation = "1", designation_text = "T"
 			};
-			FTComponent.DetailedDesignation d = FTComponent.DetailedDesignation._f3946_(text, prj, circ, template, false);
-			Assert.Equal(expected, d == null ? null : d._f126f_ + "|" + d._f1270_ + "|" + d._f3934_);
-			Assert.Null(template._f1270_);
+			FTComponent.DetailedDesignation d = FTComponent.DetailedDesignation.Parse(text, prj, circ, template, false);
+			Assert.Equal(expected, d == null ? null : d.installation + "|" + d.location + "|" + d.designation_text);
+			Assert.Null(template.location);
 		}
 
 		[Theory]
@@ -224,11 +224,11 @@ namespace FluidTools.Tests
 		[InlineData("[=IN]", false)]
 		[InlineData("[%XX%]", false)]
 		[InlineData("[%IN%][+%IN%]", false)]
-		[InlineData(FTConst._f3f5c_, true)]
+		[InlineData(FTConst.DefaultElectricFormat, true)]
 		[InlineData("[%IN%-][%CT%][%CM%][.%CN%]", true)]
 		public void ValidatesFormat(string format, bool valid)
 		{
-			Assert.Equal(valid, DesignationFormat._f343f_(format));
+			Assert.Equal(valid, DesignationFormat.IsValidFormat(format));
 		}
 
 		[Theory]
