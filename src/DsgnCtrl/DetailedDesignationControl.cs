@@ -294,8 +294,8 @@ namespace DsgnCtrl
             if (enabled)
             {
                 string installation = circ.GetInstallation(prj);
-                string location = circ.GetCircuitName(prj);
-                string circuitName = circ.GetLocation(prj);
+                string circuitName = circ.GetCircuitName(prj);
+                string location = circ.GetLocation(prj);
                 // The circuit is searched first, then the whole project, which also reports the
                 // owning circuit used for the name lookups. With no project, only the circuit is
                 // searched.
@@ -307,8 +307,8 @@ namespace DsgnCtrl
                     if (component != null)
                     {
                         installation = component.GetInstallation(owner, prj);
-                        location = component.GetCircuitName(owner, prj);
-                        circuitName = component.GetLocation(owner, prj);
+                        circuitName = component.GetCircuitName(owner, prj);
+                        location = component.GetLocation(owner, prj);
                     }
                 }
                 // This runs after the parent lookup, so when both ids resolve, the host
@@ -321,16 +321,16 @@ namespace DsgnCtrl
                     if (component != null)
                     {
                         installation = component.GetInstallation(owner, prj);
-                        location = component.GetCircuitName(owner, prj);
-                        circuitName = component.GetLocation(owner, prj);
+                        circuitName = component.GetCircuitName(owner, prj);
+                        location = component.GetLocation(owner, prj);
                     }
                 }
                 // The text writes are bracketed by LockUpdate(false) and, only when that returned
                 // false, UnlockUpdate(). Keep any new writes to these boxes inside the bracket.
                 bool wasLocked = circ.LockUpdate(false);
                 if (checkBoxInheritInstallation.Checked) textBoxInstallation.Text = installation;
-                if (checkBoxInheritCircuit.Checked) textBoxCircuit.Text = location;
-                if (checkBoxInheritLocation.Checked) textBoxLocation.Text = circuitName;
+                if (checkBoxInheritCircuit.Checked) textBoxCircuit.Text = circuitName;
+                if (checkBoxInheritLocation.Checked) textBoxLocation.Text = location;
                 if (!wasLocked) circ.UnlockUpdate();
                 textBoxInstallation.Enabled = !checkBoxInheritInstallation.Checked;
                 textBoxCircuit.Enabled = !checkBoxInheritCircuit.Checked;
@@ -368,28 +368,28 @@ namespace DsgnCtrl
                     // panel state, so the edited designation and the circuit's own components are
                     // not touched. ResolveInheritedNames runs over a one-item collection holding it
                     // before the identifier is read.
-                    FTLib.FTComponent c_dsg = new FTLib.FTComponent(FTLib.FTObject.ObjectType.Component);
-                    c_dsg.detailed_designation.in_use = true;
-                    c_dsg.detailed_designation.designating_system = designation.designating_system;
-                    c_dsg.detailed_designation.designation_text = designationText;
-                    c_dsg.detailed_designation.prefix = prefix;
-                    c_dsg.detailed_designation.postfix = postfix;
-                    c_dsg.host_component_id = hostComponentId;
-                    c_dsg.detailed_designation.parent_id = designation.parent_id;
-                    c_dsg.detailed_designation.installation = textBoxInstallation.Text;
-                    c_dsg.detailed_designation.circuit = textBoxCircuit.Text;
-                    c_dsg.detailed_designation.location = textBoxLocation.Text;
-                    c_dsg.detailed_designation.inherit_installation = checkBoxInheritInstallation.Checked;
-                    c_dsg.detailed_designation.inherit_circuit = checkBoxInheritCircuit.Checked;
-                    c_dsg.detailed_designation.inherit_location = checkBoxInheritLocation.Checked;
-                    c_dsg.detailed_designation.suppress_inherited = checkBoxSuppressInherited.Checked;
+                    FTLib.FTComponent previewComponent = new FTLib.FTComponent(FTLib.FTObject.ObjectType.Component);
+                    previewComponent.detailed_designation.in_use = true;
+                    previewComponent.detailed_designation.designating_system = designation.designating_system;
+                    previewComponent.detailed_designation.designation_text = designationText;
+                    previewComponent.detailed_designation.prefix = prefix;
+                    previewComponent.detailed_designation.postfix = postfix;
+                    previewComponent.host_component_id = hostComponentId;
+                    previewComponent.detailed_designation.parent_id = designation.parent_id;
+                    previewComponent.detailed_designation.installation = textBoxInstallation.Text;
+                    previewComponent.detailed_designation.circuit = textBoxCircuit.Text;
+                    previewComponent.detailed_designation.location = textBoxLocation.Text;
+                    previewComponent.detailed_designation.inherit_installation = checkBoxInheritInstallation.Checked;
+                    previewComponent.detailed_designation.inherit_circuit = checkBoxInheritCircuit.Checked;
+                    previewComponent.detailed_designation.inherit_location = checkBoxInheritLocation.Checked;
+                    previewComponent.detailed_designation.suppress_inherited = checkBoxSuppressInherited.Checked;
                     bool nc = false;
-                    FTLib.FTCircuit.ResolveInheritedNames(new FTLib.FTCircuit.ComponentList<FTLib.FTComponent>(new FTLib.FTComponent[] { c_dsg }), circ, prj, out nc);
+                    FTLib.FTCircuit.ResolveInheritedNames(new FTLib.FTCircuit.ComponentList<FTLib.FTComponent>(new FTLib.FTComponent[] { previewComponent }), circ, prj, out nc);
                     bool change_detected = false;
                     // FullIdentification is always built with the suppress flag off. Only the
                     // displayed text honours checkBoxSuppressInherited.
-                    FullIdentification = c_dsg.BuildIdentification(false, circ, circ, prj, out change_detected);
-                    this.textBoxFullId.Text = this.textBoxDisplayedIdentification.Text = c_dsg.BuildIdentification(c_dsg.detailed_designation.suppress_inherited, circ, circ, prj, out change_detected);
+                    FullIdentification = previewComponent.BuildIdentification(false, circ, circ, prj, out change_detected);
+                    this.textBoxFullId.Text = this.textBoxDisplayedIdentification.Text = previewComponent.BuildIdentification(previewComponent.detailed_designation.suppress_inherited, circ, circ, prj, out change_detected);
                 }
                 else if (line != null && PreviewLineDesignation)
                 {
@@ -460,8 +460,8 @@ namespace DsgnCtrl
             if (previousSelectedIndex < 1 && comboBoxConvention.SelectedIndex > 0)
             {
                 string installation = circ.GetInstallation(prj);
-                string location = circ.GetCircuitName(prj);
-                string circuitName = circ.GetLocation(prj);
+                string circuitName = circ.GetCircuitName(prj);
+                string location = circ.GetLocation(prj);
                 if (designation.parent_id > 0)
                 {
                     FTLib.FTCircuit owner = circ;
@@ -470,13 +470,13 @@ namespace DsgnCtrl
                     if (component != null)
                     {
                         installation = component.GetInstallation(owner, prj);
-                        location = component.GetCircuitName(owner, prj);
-                        circuitName = component.GetLocation(owner, prj);
+                        circuitName = component.GetCircuitName(owner, prj);
+                        location = component.GetLocation(owner, prj);
                     }
                 }
                 if (checkBoxInheritInstallation.Checked) textBoxInstallation.Text = designation.installation = installation;
-                if (checkBoxInheritCircuit.Checked) textBoxCircuit.Text = designation.circuit = location;
-                if (checkBoxInheritLocation.Checked) textBoxLocation.Text = designation.location = circuitName;
+                if (checkBoxInheritCircuit.Checked) textBoxCircuit.Text = designation.circuit = circuitName;
+                if (checkBoxInheritLocation.Checked) textBoxLocation.Text = designation.location = location;
                 if (line == null && DesignationTextBox != null)
                 {
                     // Parsing is skipped when a line or no designation text box was passed to
