@@ -328,36 +328,36 @@ namespace DsgnCtrl
             TextBox pre4,
             ComboBox cb4, TextBox post4)
         {
-            string store = "";
+            string format = "";
             // A part is written only when its combo shows text, so a blank slot is skipped
             // together with its pre and post text. For example, slot 1 "=" %IN%, slot 2 blank and
             // slot 3 "+" %LC% give "[=%IN%][+%LC%]". Reloading that string moves slot 3 into slot
             // 2.
             if (cb1.Text.Length > 0)
             {
-                store += "[" + pre1.Text +
+                format += "[" + pre1.Text +
                     ((FormatItem)cb1.SelectedItem).var +
                     post1.Text + "]";
             }
             if (cb2.Text.Length > 0)
             {
-                store += "[" + pre2.Text +
+                format += "[" + pre2.Text +
                     ((FormatItem)cb2.SelectedItem).var +
                     post2.Text + "]";
             }
             if (cb3.Text.Length > 0)
             {
-                store += "[" + pre3.Text +
+                format += "[" + pre3.Text +
                     ((FormatItem)cb3.SelectedItem).var +
                     post3.Text + "]";
             }
             if (cb4.Text.Length > 0)
             {
-                store += "[" + pre4.Text +
+                format += "[" + pre4.Text +
                     ((FormatItem)cb4.SelectedItem).var +
                     post4.Text + "]";
             }
-            return store;
+            return format;
         }
 
         // Get designation format (Fluidics)
@@ -407,12 +407,12 @@ namespace DsgnCtrl
         /*
          * Convert to a designation that can be displayed as an example
          * */
-        string ToExample(string str)
+        string ToExample(string format)
         {
             // Builds the preview from the current sample values. The nulls and "\0" arguments are
             // passed as they stand.
-            str = FTComponent.DetailedDesignation.FillFormat(
-                str,
+            return FTComponent.DetailedDesignation.FillFormat(
+                format,
                 sampleInstallation, 
                 sampleLocation,
                 null,
@@ -424,28 +424,27 @@ namespace DsgnCtrl
                 sampleConnector,
                 sampleNumber,
                 sampleExtra );
-            return str;
         }
 
         // Example display update
         void UpdateExample()
         {
-            string store = string.Empty;
+            string format = string.Empty;
             // Only the visible tab is previewed. If no tab matches, an empty format is passed.
             if (tabControl.SelectedTab == tabPageFluidic)
             {
-                store = GetFluidicFormat();
+                format = GetFluidicFormat();
             }
             else if (tabControl.SelectedTab == tabPageElectric)
             {
-                store = GetElectricFormat();
+                format = GetElectricFormat();
             }
             else if (tabControl.SelectedTab == tabPageUserDefined)
             {
-                store = GetUserDefinedFormat();
+                format = GetUserDefinedFormat();
             }
 
-            textBoxExample.Text = ToExample( store );
+            textBoxExample.Text = ToExample( format );
         }
 
         /// <summary>
