@@ -105,9 +105,9 @@ namespace DsgnCtrl
 
         private void UserControlNomenklatur_Load(object sender, EventArgs e)
         {
-            foreach (FTCircuit anlage in project.circuits)
+            foreach (FTCircuit circuit in project.circuits)
             {
-                foreach (FTComponent component in anlage.Components)
+                foreach (FTComponent component in circuit.Components)
                 {
                     foreach (FTComponent.ComponentAttribute attrib in component.attributes)
                     {

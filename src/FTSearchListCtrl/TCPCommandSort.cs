@@ -34,12 +34,12 @@ namespace FTSearchListCtrl
 
         public override string ToString()
         {
-            string count = "";
+            string line = "";
             try
             {
                 // Example: column 2, descending, row 15, text "abc" gives "2;2;15;abc;". A
                 // semicolon inside SelectedText is not escaped, so it adds a field.
-                count =     SortColumnIndex.ToString() + ";" +
+                line =     SortColumnIndex.ToString() + ";" +
                ((int)SortOrder).ToString() + ";" +
                DisplayedRow.ToString() + ";" + SelectedText + ";";
 
@@ -49,12 +49,12 @@ namespace FTSearchListCtrl
                 {
                     // Each key is followed by its whole array with no length field, so a reader
                     // needs the array sizes to split entries.
-                    foreach (int s in ColInfo.Keys)
+                    foreach (int column in ColInfo.Keys)
                     {
-                        count += s.ToString() + ";";
-                        foreach (int o in ColInfo[s])
+                        line += column.ToString() + ";";
+                        foreach (int value in ColInfo[column])
                         {
-                            count += o.ToString() + ";";
+                            line += value.ToString() + ";";
                         }
                     }
                 }
@@ -63,7 +63,7 @@ namespace FTSearchListCtrl
             {
             }
             // If building fails, the text built so far is returned.
-            return count;
+            return line;
         }
 
 
