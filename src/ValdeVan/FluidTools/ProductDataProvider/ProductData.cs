@@ -24,12 +24,12 @@ namespace ValdeVan.FluidTools.ProductDataProvider
                 {
                     // Awaited without a lock, so two first calls running at once can each set up a
                     // reader and the later assignment wins.
-                    var bla = await SetupFoXShoppingCartReader(useStaging ? "FoxOccGatewayTest" : "FoxOccGatewayProd", cancellationToken).ConfigureAwait(false);
+                    var result = await SetupFoXShoppingCartReader(useStaging ? "FoxOccGatewayTest" : "FoxOccGatewayProd", cancellationToken).ConfigureAwait(false);
                     // A failed setup is returned without being cached, so the next call tries
                     // again from scratch.
-                    if (!bla.IsSuccess)
-                        return bla;
-                    _foXShoppingCartReader = bla;
+                    if (!result.IsSuccess)
+                        return result;
+                    _foXShoppingCartReader = result;
                 }
                 // Every later call returns this same cached result, whatever useStaging or
                 // cancellationToken it passes.
