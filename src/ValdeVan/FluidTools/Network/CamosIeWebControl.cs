@@ -96,8 +96,7 @@ namespace ValdeVan.FluidTools.Network
 								{
 									if (element.GetAttribute("name") == "xmlParam")
 									{
-										string xmlParam = Uri.UnescapeDataString(element.GetAttribute("value"));
-										return xmlParam;
+										return Uri.UnescapeDataString(element.GetAttribute("value"));
 									}
 								}
 							}
@@ -111,8 +110,7 @@ namespace ValdeVan.FluidTools.Network
 								{
 									if (element.GetAttribute("name") == "contentxml")
 									{
-										string xmlParam = Uri.UnescapeDataString(element.GetAttribute("value"));
-										return xmlParam;
+										return Uri.UnescapeDataString(element.GetAttribute("value"));
 									}
 								}
 							}
@@ -134,8 +132,7 @@ namespace ValdeVan.FluidTools.Network
 						{
 							if (element.GetAttribute("name") == "xmlParam")
 							{
-								string xmlParam = Uri.UnescapeDataString(element.GetAttribute("value"));
-								return xmlParam;
+								return Uri.UnescapeDataString(element.GetAttribute("value"));
 							}
 						}
 					}

@@ -79,7 +79,7 @@ namespace ValdeVan.FluidTools.Table.Base
                 XmlElement nodeThis = node.OwnerDocument.CreateElement(sTagName);
 
                 if (Math.Abs(Thickness - CellBorder.Default.Thickness) > 0.001)
-                    nodeThis.AddAttribute(XmlTags.Thickness, (double)Thickness);
+                    nodeThis.AddAttribute(XmlTags.Thickness, Thickness);
 
                 if (Color.ToArgb() != CellBorder.Default.Color.ToArgb())
                     nodeThis.AddAttribute(XmlTags.Color, Color);
